@@ -1,0 +1,200 @@
+// Replacement for the Gnostice PDFOne library, which no registry serves. It holds only the members
+// that PDFArchitect calls and hands the work on to PDFsharp 6.2.4 and, for page pictures, to pdftoppm.
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using PdfSharp.Pdf.IO;
+
+namespace Gnostice.PDFOne
+{
+    public delegate void PasswordRequiredEventHandler(object sender, ref string password, ref bool cancel);
+
+    public class PDFException : Exception
+    {
+        public PDFException(string message) : base(message)
+        {
+        }
+    }
+
+    public class PDFDocument : IDisposable
+    {
+        public event PasswordRequiredEventHandler PasswordRequired;
+        public PDFSecurity Security = new PDFSecurity();
+
+        private PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+        private string fileName;
+
+        public PDFDocInfo DocInfo
+        {
+            get { return new PDFDocInfo(document.Info); }
+        }
+
+        /// <summary>
+        /// An encrypted file asks PasswordRequired once. The owner password opens it for editing,
+        /// the user password only for reading. The document is kept unencrypted in memory; Security
+        /// says how Save protects it.
+        /// </summary>
+        public void Load(string fileName)
+        {
+            try
+            {
+                if (Encoding.ASCII.GetString(File.ReadAllBytes(fileName)).IndexOf("startxref") < 0)
+                    throw new PDFException("Startxref not found.");
+                document = PdfReader.Open(fileName, PdfDocumentOpenMode.Modify);
+                Security = new PDFSecurity();
+            }
+            catch (PdfReaderException)
+            {
+                string password = null;
+                bool cancel = false;
+                if (PasswordRequired != null) PasswordRequired(this, ref password, ref cancel);
+                if (cancel || password == null) throw new PDFException("Invalid Password.");
+                Security = new PDFSecurity();
+                Security.Enabled = true;
+                try
+                {
+                    document = PdfReader.Open(fileName, password, PdfDocumentOpenMode.Modify);
+                    Security.OwnerPassword = password;
+                    Security.UserPassword = PDFSecurity.recoverUserPassword(document.SecurityHandler.Elements, password);
+                    document.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
+                }
+                catch (PdfReaderException)
+                {
+                    try
+                    {
+                        document = PdfReader.Open(fileName, password, PdfDocumentOpenMode.Import);
+                        Security.UserPassword = password;
+                    }
+                    catch (PdfReaderException)
+                    {
+                        throw new PDFException("Invalid Password.");
+                    }
+                }
+            }
+            catch (PDFException)
+            {
+                throw;
+            }
+            catch (Exception)
+            {
+                throw new PDFException("Catalog is not a dictionary object.");
+            }
+            this.fileName = fileName;
+        }
+
+        public void Close()
+        {
+            document = new PdfSharp.Pdf.PdfDocument();
+            fileName = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
+        public int GetPageCount()
+        {
+            return document.PageCount;
+        }
+
+        /// <summary>
+        /// pageNumber counts from 1.
+        /// </summary>
+        public PDFPage GetPage(int pageNumber)
+        {
+            return new PDFPage(document.Pages[pageNumber - 1]);
+        }
+
+        public void AddPage(PDFPage page, int position)
+        {
+            document.Pages.Insert(position - 1, page.page);
+        }
+
+        /// <summary>
+        /// Imports page "n" or pages "a-b" of another file behind page afterPage (0: at the front).
+        /// </summary>
+        public void InsertPagesFrom(string fileName, string pageRange, int afterPage)
+        {
+            int first, last;
+            readPageRange(pageRange, out first, out last);
+            PdfSharp.Pdf.PdfDocument source = PdfReader.Open(fileName, PdfDocumentOpenMode.Import);
+            for (int pageNumber = first; pageNumber <= last; pageNumber++)
+            {
+                document.Pages.Insert(afterPage + pageNumber - first, source.Pages[pageNumber - 1]);
+            }
+        }
+
+        public void DeletePages(string pageRange)
+        {
+            int first, last;
+            readPageRange(pageRange, out first, out last);
+            for (int pageNumber = last; pageNumber >= first; pageNumber--)
+            {
+                document.Pages.RemoveAt(pageNumber - 1);
+            }
+        }
+
+        /// <summary>
+        /// PDFsharp writes a document only once, so the document is written to memory, read back
+        /// for further work, and written to the file from another copy, protected when Security
+        /// is enabled.
+        /// </summary>
+        public void Save(string fileName)
+        {
+            try
+            {
+                MemoryStream stream = new MemoryStream();
+                document.Save(stream, false);
+                byte[] bytes = stream.ToArray();
+                document = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
+                PdfSharp.Pdf.PdfDocument output = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
+                if (Security.Enabled)
+                {
+                    output.SecuritySettings.UserPassword = Security.UserPassword;
+                    output.SecuritySettings.OwnerPassword = Security.OwnerPassword;
+                }
+                output.Save(fileName);
+            }
+            catch (Exception exception)
+            {
+                throw new PDFException(exception.Message);
+            }
+        }
+
+        public void SaveWithSameName(string fileName)
+        {
+            Save(fileName);
+        }
+
+        /// <summary>
+        /// Renders page pageNumber (from 1) of the file the document was loaded from, at 72 dpi.
+        /// </summary>
+        public Bitmap GetPageImage(int pageNumber)
+        {
+            string prefix = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            ProcessStartInfo startInfo = new ProcessStartInfo("pdftoppm", "-png -r 72 -singlefile -f " + pageNumber + " -l " + pageNumber + " \"" + fileName + "\" \"" + prefix + "\"");
+            startInfo.UseShellExecute = false;
+            using (Process process = Process.Start(startInfo))
+            {
+                process.WaitForExit();
+            }
+            Bitmap image;
+            using (Bitmap rendered = new Bitmap(prefix + ".png"))
+            {
+                image = new Bitmap(rendered);
+            }
+            File.Delete(prefix + ".png");
+            return image;
+        }
+
+        private static void readPageRange(string pageRange, out int first, out int last)
+        {
+            string[] parts = pageRange.Split('-');
+            first = int.Parse(parts[0]);
+            last = int.Parse(parts[parts.Length - 1]);
+        }
+    }
+}
