@@ -183,8 +183,8 @@ namespace taldario.PDFArchitect
         }
 
         /// <summary>
-        /// Runs on the worker thread. The password dialog and message boxes open here, and the loop
-        /// repeats only while errorCode is -4 and the user has not cancelled.
+        /// Runs on the worker thread; it has the progress form show the password dialog and message
+        /// boxes. The loop repeats only while errorCode is -4 and the user has not cancelled.
         /// </summary>
         private void bgwLoad_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -202,7 +202,9 @@ namespace taldario.PDFArchitect
                 parameters.Encryted = encrypted = true;
                 do
                 {
-                    if (passwordDialog.ShowDialog() == DialogResult.OK)
+                    // The dialogs show on the progress form's thread: X11 under Mono is not safe
+                    // to draw from two threads.
+                    if ((DialogResult)form.Invoke(new Func<DialogResult>(passwordDialog.ShowDialog)) == DialogResult.OK)
                     {
                         password = passwordDialog.password;
                         try
@@ -222,7 +224,7 @@ namespace taldario.PDFArchitect
                             if (String.Equals(exception.Message, "Invalid Password."))
                             {
                                 errorCode = -4;
-                                if (MessageBox.Show(translator.getTranslation("Messages", "MsgPasswordError1"), Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Error) != DialogResult.OK)
+                                if ((DialogResult)form.Invoke(new Func<DialogResult>(delegate { return MessageBox.Show(translator.getTranslation("Messages", "MsgPasswordError1"), Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Error); })) != DialogResult.OK)
                                 {
                                     passwordDialogDenied = true;
                                 } // "no" -  user doesnt want to try it again
@@ -251,7 +253,7 @@ namespace taldario.PDFArchitect
                         if (errorCode == 0 && !String.Equals(this.password, parameters.PdfDocument.Security.OwnerPassword))
                         {
                             errorCode = -4;
-                            if (MessageBox.Show(translator.getTranslation("Messages", "MsgPasswordError2"), Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Error) != DialogResult.OK)
+                            if ((DialogResult)form.Invoke(new Func<DialogResult>(delegate { return MessageBox.Show(translator.getTranslation("Messages", "MsgPasswordError2"), Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Error); })) != DialogResult.OK)
                             {
                                 passwordDialogDenied = true;
                             } // "no" -  user doesnt want to try it again
@@ -325,8 +327,10 @@ namespace taldario.PDFArchitect
             {
             string filename = Path.GetFileName(FileName);
             // Hands the loaded document to the viewer before the pages are counted. getPageCount
-            // reads from it.
+            // reads from it, and getPage names the decrypted copy of an encrypted file.
             pdfDocument.document = document;
+            pdfDocument.encrypted = encrypted;
+            pdfDocument.fileNameDecrypted = fileNameDecrypted;
             // Prepare Information for ProgressBar ; 1. the form status information ; 2. the info in the content
             BackgroundWorker worker = (BackgroundWorker)sender;
             // Add each page to the page list of the tab page

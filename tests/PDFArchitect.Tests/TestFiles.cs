@@ -70,6 +70,28 @@ namespace PDFArchitect.Tests
             }
         }
 
+        public static object getField(object owner, string name)
+        {
+            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        public static object call(object owner, string name, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, arguments);
+        }
+
+        /// <summary>
+        /// Marks exactly the given pages (numbered from 1) of the current document.
+        /// </summary>
+        public static void mark(PDFDocumentTabPage document, params int[] pageNumbers)
+        {
+            document.deleteAllMarkings();
+            foreach (int pageNumber in pageNumbers)
+            {
+                document.getPreviewPictureOnControl(pageNumber).enableMarking();
+            }
+        }
+
         public static MainForm startMainForm(string folder)
         {
             MainForm mainForm = new MainForm();
@@ -83,7 +105,7 @@ namespace PDFArchitect.Tests
     /// <summary>
     /// Answers the modal dialogs the program opens, whichever thread shows them: a password dialog
     /// gets the next password (null: Cancel), a message box is noted and closed with the next
-    /// answer.
+    /// answer, any other dialog is given to edit and closed with OK.
     /// </summary>
     class DialogAnswerer : IDisposable
     {
@@ -92,12 +114,14 @@ namespace PDFArchitect.Tests
         private DialogResult[] answers;
         private int passwordIndex = 0;
         private int answerIndex = 0;
+        private System.Action<Form> edit;
         private System.Threading.Timer timer;
 
-        public DialogAnswerer(string[] passwords, DialogResult[] answers)
+        public DialogAnswerer(string[] passwords, DialogResult[] answers, System.Action<Form> edit = null)
         {
             this.passwords = passwords;
             this.answers = answers;
+            this.edit = edit;
             timer = new System.Threading.Timer(answer, null, 200, 200);
         }
 
@@ -131,6 +155,15 @@ namespace PDFArchitect.Tests
                         answerIndex++;
                         close(form, result, null);
                     }
+                    else if (edit != null && form.Modal && form.Name != "LoadPDF")
+                    {
+                        form.Tag = "answered";
+                        form.BeginInvoke((MethodInvoker)delegate
+                        {
+                            edit(form);
+                            form.DialogResult = DialogResult.OK;
+                        });
+                    }
                 }
             }
         }
@@ -143,7 +176,9 @@ namespace PDFArchitect.Tests
 
         private static void close(Form form, DialogResult result, string password)
         {
+            // A dialog shown again (the password dialog on a retry) is answered again.
             form.Tag = "answered";
+            form.VisibleChanged += delegate { if (!form.Visible) form.Tag = null; };
             form.BeginInvoke((MethodInvoker)delegate
             {
                 if (password != null) ((PasswordDialog)form).password = password;
