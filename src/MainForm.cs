@@ -57,15 +57,16 @@ namespace taldario.PDFArchitect
         public MainForm()
         {
             InitializeComponent();
-            settings.loadData(settingsFileName);
             setUserControlStates();
         }
 
         /// <summary>
-        /// Lists the language files and loads the one the settings name. False when there is none.
+        /// Loads the settings, lists the language files and loads the one the settings name. False
+        /// when there is none.
         /// </summary>
         public bool CheckLanguageFile()
         {
+            settings.loadData(settingsFileName);
             if (!Directory.Exists(languageFolder)) return false;
             string[] fileNames = Directory.GetFiles(languageFolder, "*.xml");
             if (fileNames.Length == 0) return false;

@@ -84,10 +84,11 @@ namespace Gnostice.PDFOne
             this.fileName = fileName;
         }
 
+        /// <summary>
+        /// PDFsharp reads the whole file on Load and keeps none open, so there is nothing to release.
+        /// </summary>
         public void Close()
         {
-            document = new PdfSharp.Pdf.PdfDocument();
-            fileName = null;
         }
 
         public void Dispose()
