@@ -99,6 +99,8 @@ namespace taldario.PDFArchitect
             {
                 disableMarking();
             }
+            // Fitting the box puts the page's own image back, so it comes before the fading.
+            adjustPageImagePictureBox();
             // A positive opacity fades the image and paints the number red. Exactly zero restores
             // black. A negative value leaves the label colour unchanged.
             if (pdfPage.imageOpacity > 0f)
@@ -118,7 +120,6 @@ namespace taldario.PDFArchitect
             {
                 this.BorderStyle = System.Windows.Forms.BorderStyle.None;
             }
-            adjustPageImagePictureBox();
         }
 
         public void loadPDFImage()
