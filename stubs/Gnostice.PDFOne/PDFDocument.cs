@@ -38,6 +38,7 @@ namespace Gnostice.PDFOne
         /// </summary>
         public void Load(string fileName)
         {
+            string password = null;
             try
             {
                 if (Encoding.ASCII.GetString(File.ReadAllBytes(fileName)).IndexOf("startxref") < 0)
@@ -47,7 +48,6 @@ namespace Gnostice.PDFOne
             }
             catch (PdfReaderException)
             {
-                string password = null;
                 bool cancel = false;
                 if (PasswordRequired != null) PasswordRequired(this, ref password, ref cancel);
                 if (cancel || password == null) throw new PDFException("Invalid Password.");
@@ -81,6 +81,11 @@ namespace Gnostice.PDFOne
             {
                 throw new PDFException("Catalog is not a dictionary object.");
             }
+            // Opening for editing stamps the modification date with the current time; the file's
+            // own date is taken from a read-only copy.
+            PdfSharp.Pdf.PdfItem modifiedDate = PdfReader.Open(fileName, password, PdfDocumentOpenMode.Import).Info.Elements["/ModDate"];
+            document.Info.Elements.Remove("/ModDate");
+            if (modifiedDate != null) document.Info.Elements["/ModDate"] = modifiedDate;
             this.fileName = fileName;
         }
 

@@ -47,7 +47,7 @@ namespace PDFArchitect.Tests
             mainForm.tabControl.SelectedTab = documentA;
             TestFiles.mark(documentA, 2, 3);
             mainForm.putMarkedPagesIntoBuffer(true);
-            Assert.True(documentA.shownPPs[1].pdfPage.imageOpacity > 0f);
+            Assert.NotSame(documentA.shownPPs[1].pdfPage.PageImage, ((System.Windows.Forms.PictureBox)TestFiles.getField(documentA.shownPPs[1], "pageImageBox")).Image);
             mainForm.tabControl.SelectedTab = documentB;
             TestFiles.mark(documentB, 1);
             mainForm.pastePagesIntoDocument(1);
