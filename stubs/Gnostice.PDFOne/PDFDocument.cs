@@ -1,5 +1,6 @@
 // Replacement for the Gnostice PDFOne library, which no registry serves. It holds only the members
-// that PDFArchitect calls and hands the work on to PDFsharp 6.2.4 and, for page pictures, to pdftoppm.
+// that PDFArchitect calls and hands the work on to PDFsharp 6.2.4, for page pictures to pdftoppm, and
+// to qpdf for keeping the encryption of a file whose user password cannot be read back.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -58,6 +59,7 @@ namespace Gnostice.PDFOne
                     document = PdfReader.Open(fileName, password, PdfDocumentOpenMode.Modify);
                     Security.OwnerPassword = password;
                     Security.UserPassword = PDFSecurity.recoverUserPassword(document.SecurityHandler.Elements, password);
+                    if (Security.UserPassword == null) Security.encryptedFile = fileName;
                     document.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
                 }
                 catch (PdfReaderException)
@@ -87,6 +89,7 @@ namespace Gnostice.PDFOne
             document.Info.Elements.Remove("/ModDate");
             if (modifiedDate != null) document.Info.Elements["/ModDate"] = modifiedDate;
             this.fileName = fileName;
+            keepEncryptionOf(fileName);
         }
 
         /// <summary>
@@ -127,6 +130,7 @@ namespace Gnostice.PDFOne
             int first, last;
             readPageRange(pageRange, out first, out last);
             PdfSharp.Pdf.PdfDocument source = PdfReader.Open(fileName, PdfDocumentOpenMode.Import);
+            keepEncryptionOf(fileName);
             for (int pageNumber = first; pageNumber <= last; pageNumber++)
             {
                 document.Pages.Insert(afterPage + pageNumber - first, source.Pages[pageNumber - 1]);
@@ -144,9 +148,10 @@ namespace Gnostice.PDFOne
         }
 
         /// <summary>
-        /// PDFsharp writes a document only once, so the document is written to memory, read back
-        /// for further work, and written to the file from another copy, protected when Security
-        /// is enabled.
+        /// PDFsharp writes a document only once, so the document is written to memory and read
+        /// back for further work. When Security is enabled, the file gets a protected copy: with
+        /// both passwords, or, where the user password is unknown (revisions 5 and 6), with the
+        /// encryption of the file the document came from.
         /// </summary>
         public void Save(string fileName)
         {
@@ -156,13 +161,25 @@ namespace Gnostice.PDFOne
                 document.Save(stream, false);
                 byte[] bytes = stream.ToArray();
                 document = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
-                PdfSharp.Pdf.PdfDocument output = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
-                if (Security.Enabled)
+                bool keepsEncryption = Security.Enabled && Security.UserPassword == null;
+                if (keepsEncryption)
                 {
+                    bytes = copyEncryption(bytes);
+                }
+                else if (Security.Enabled)
+                {
+                    PdfSharp.Pdf.PdfDocument output = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
                     output.SecuritySettings.UserPassword = Security.UserPassword;
                     output.SecuritySettings.OwnerPassword = Security.OwnerPassword;
+                    stream = new MemoryStream();
+                    output.Save(stream, false);
+                    bytes = stream.ToArray();
                 }
-                output.Save(fileName);
+                // The whole output is made before the file is written, so a failed save leaves it as it was.
+                File.WriteAllBytes(fileName, bytes);
+                // Later saves take the encryption from the newest file; an unprotected copy hands it on.
+                if (keepsEncryption) Security.encryptedFile = fileName;
+                else if (Security.encryptedFile != null) PDFSecurity.encryptedFiles[fileName] = Security.encryptedFile;
             }
             catch (Exception exception)
             {
@@ -181,12 +198,7 @@ namespace Gnostice.PDFOne
         public Bitmap GetPageImage(int pageNumber)
         {
             string prefix = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            ProcessStartInfo startInfo = new ProcessStartInfo("pdftoppm", "-png -r 72 -singlefile -f " + pageNumber + " -l " + pageNumber + " \"" + fileName + "\" \"" + prefix + "\"");
-            startInfo.UseShellExecute = false;
-            using (Process process = Process.Start(startInfo))
-            {
-                process.WaitForExit();
-            }
+            runTool("pdftoppm", "-png -r 72 -singlefile -f " + pageNumber + " -l " + pageNumber + " \"" + fileName + "\" \"" + prefix + "\"");
             Bitmap image;
             using (Bitmap rendered = new Bitmap(prefix + ".png"))
             {
@@ -194,6 +206,50 @@ namespace Gnostice.PDFOne
             }
             File.Delete(prefix + ".png");
             return image;
+        }
+
+        /// <summary>
+        /// Gives unprotected PDF bytes the encryption of Security.encryptedFile, which the owner
+        /// password opens, through qpdf; both passwords of that file open the result.
+        /// </summary>
+        private byte[] copyEncryption(byte[] bytes)
+        {
+            string plainFile = Path.GetTempFileName();
+            string encryptedOutput = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(plainFile, bytes);
+                // qpdf ends with 3 when it succeeded with warnings.
+                int exitCode = runTool("qpdf", "\"--copy-encryption=" + Security.encryptedFile + "\" \"--encryption-file-password=" + Security.OwnerPassword + "\" \"" + plainFile + "\" \"" + encryptedOutput + "\"");
+                if (exitCode != 0 && exitCode != 3) throw new PDFException("The encryption could not be copied.");
+                return File.ReadAllBytes(encryptedOutput);
+            }
+            finally
+            {
+                File.Delete(plainFile);
+                File.Delete(encryptedOutput);
+            }
+        }
+
+        /// <summary>
+        /// A document loaded from, or given pages of, an unprotected copy of a revision 5 or 6 file
+        /// keeps that file's encryption, unless it already has one.
+        /// </summary>
+        private void keepEncryptionOf(string fileName)
+        {
+            string encryptedFile;
+            if (Security.encryptedFile == null && PDFSecurity.encryptedFiles.TryGetValue(fileName, out encryptedFile)) Security.encryptedFile = encryptedFile;
+        }
+
+        private static int runTool(string program, string arguments)
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo(program, arguments);
+            startInfo.UseShellExecute = false;
+            using (Process process = Process.Start(startInfo))
+            {
+                process.WaitForExit();
+                return process.ExitCode;
+            }
         }
 
         private static void readPageRange(string pageRange, out int first, out int last)

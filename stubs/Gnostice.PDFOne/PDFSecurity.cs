@@ -1,6 +1,7 @@
 // Replacement for the Gnostice PDFOne library, which no registry serves: the passwords a document
 // was opened with and is saved with.
 using System;
+using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using PdfSharp.Pdf;
@@ -12,6 +13,12 @@ namespace Gnostice.PDFOne
         public bool Enabled = false;
         public string UserPassword;
         public string OwnerPassword;
+        /// <summary>
+        /// The file whose encryption Save keeps when the user password is unknown (revisions 5 and
+        /// 6), and, in encryptedFiles, that file for each unprotected copy made from such a document.
+        /// </summary>
+        internal string encryptedFile;
+        internal static Dictionary<string, string> encryptedFiles = new Dictionary<string, string>();
 
         private static readonly byte[] passwordPadding = {
             0x28, 0xBF, 0x4E, 0x5E, 0x4E, 0x75, 0x8A, 0x41, 0x64, 0x00, 0x4E, 0x56, 0xFF, 0xFA, 0x01, 0x08,

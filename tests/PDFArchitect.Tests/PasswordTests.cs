@@ -38,6 +38,33 @@ namespace PDFArchitect.Tests
         }
 
         [Fact]
+        public void aes256FileKeepsItsEncryptionOnSaveAndSaveAs()
+        {
+            string folder = TestFiles.folder();
+            string file = System.IO.Path.Combine(folder, "aes256.pdf");
+            TestFiles.run("qpdf", "--encrypt upw opw 256 -- \"" + TestFiles.makePdf(folder, "plain.pdf", 3) + "\" \"" + file + "\"");
+            MainForm mainForm = TestFiles.startMainForm(folder);
+            string copy = System.IO.Path.Combine(folder, "copy.pdf");
+            using (DialogAnswerer answerer = new DialogAnswerer(new string[] { "opw" }, new DialogResult[0]))
+            {
+                mainForm.openFiles(new string[] { file });
+                PDFDocumentTabPage document = mainForm.tabControl.pdfDocumentList[0];
+                TestFiles.mark(document, 2);
+                mainForm.deleteMarkedPages();
+                Assert.Equal(0, mainForm.saveDocument(document, null));
+                Assert.Equal(0, mainForm.saveDocument(document, copy));
+            }
+            mainForm.Close();
+
+            foreach (string saved in new string[] { file, copy })
+            {
+                Assert.Contains("Pages:           2", TestFiles.pdfinfo("-upw upw \"" + saved + "\""));
+                Assert.Contains("algorithm:AES-256", TestFiles.pdfinfo("-upw upw \"" + saved + "\""));
+                Assert.Equal("13", TestFiles.pageOrder(saved, "opw"));
+            }
+        }
+
+        [Fact]
         public void fortyBitFileIsSavedAsAgainWithItsUserPassword()
         {
             string folder = TestFiles.folder();

@@ -58,7 +58,12 @@ namespace PDFArchitect.Tests
 
         public static string pdfinfo(string arguments)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo("pdfinfo", arguments);
+            return run("pdfinfo", arguments);
+        }
+
+        public static string run(string program, string arguments)
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo(program, arguments);
             startInfo.UseShellExecute = false;
             startInfo.RedirectStandardOutput = true;
             startInfo.RedirectStandardError = true;
