@@ -351,6 +351,8 @@ namespace taldario.PDFArchitect
         {
             tabControl.pdfDocumentList.Remove(document);
             tabControl.TabPages.Remove(document);
+            // Mono leaves the page that becomes selected hidden when the selected page is removed.
+            if (tabControl.SelectedTab != null) tabControl.SelectedTab.Show();
             document.pdf.close();
             document.Dispose();
             adjustNavigationElements();
