@@ -108,6 +108,34 @@ namespace PDFArchitect.Tests
             Assert.Equal("321", TestFiles.pageOrder(a));
             Assert.Contains("Page    3 rot:   90", TestFiles.pdfinfo("-f 1 -l 3 \"" + a + "\""));
         }
+
+        [Fact]
+        public void exportWritesThePageAsAPictureOfTheChosenType()
+        {
+            string folder = TestFiles.folder();
+            MainForm mainForm = TestFiles.startMainForm(folder);
+            mainForm.openFiles(new string[] { TestFiles.makePdf(folder, "a.pdf", 2) });
+            string picture = Path.Combine(folder, "page.png");
+            // In the save dialog the second file type, PNG, is chosen, the name typed and Save clicked.
+            using (DialogAnswerer answerer = new DialogAnswerer(new string[0], new System.Windows.Forms.DialogResult[0], delegate (System.Windows.Forms.Form form)
+            {
+                object dialog = TestFiles.getField(form, "owner");
+                ((System.Windows.Forms.ComboBox)TestFiles.getField(dialog, "fileTypeComboBox")).SelectedIndex = 1;
+                ((System.Windows.Forms.ComboBox)TestFiles.getField(dialog, "fileNameComboBox")).Text = picture;
+                ((System.Windows.Forms.Button)TestFiles.getField(dialog, "openSaveButton")).PerformClick();
+            }))
+            {
+                ((System.Windows.Forms.ToolStripMenuItem)TestFiles.getField(mainForm.tabControl.pdfDocumentList[0].shownPPs[1], "cmPreviewPictureExport")).PerformClick();
+                Assert.Equal("", answerer.messages);
+            }
+            mainForm.Close();
+
+            using (Bitmap image = new Bitmap(picture))
+            {
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, image.RawFormat);
+                Assert.Equal(new Size(102, 300), image.Size);
+            }
+        }
     }
 
     /// <summary>

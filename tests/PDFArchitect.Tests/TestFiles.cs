@@ -75,9 +75,14 @@ namespace PDFArchitect.Tests
             }
         }
 
+        /// <summary>
+        /// A non-public field of the owner's class or of a class it derives from.
+        /// </summary>
         public static object getField(object owner, string name)
         {
-            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) type = type.BaseType;
+            return type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
         }
 
         public static object call(object owner, string name, params object[] arguments)
