@@ -58,8 +58,9 @@ namespace PDFArchitect.Tests
 
             foreach (string saved in new string[] { file, copy })
             {
-                Assert.Contains("Pages:           2", TestFiles.pdfinfo("-upw upw \"" + saved + "\""));
-                Assert.Contains("algorithm:AES-256", TestFiles.pdfinfo("-upw upw \"" + saved + "\""));
+                string info = TestFiles.pdfinfo("-upw upw \"" + saved + "\"");
+                Assert.Contains("Pages:           2", info);
+                Assert.Contains("algorithm:AES-256", info);
                 Assert.Equal("13", TestFiles.pageOrder(saved, "opw"));
             }
         }

@@ -80,9 +80,9 @@ namespace PDFArchitect.Tests
         /// </summary>
         public static object getField(object owner, string name)
         {
-            Type type = owner.GetType();
-            while (type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) type = type.BaseType;
-            return type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+            System.Reflection.FieldInfo field = null;
+            for (Type type = owner.GetType(); field == null; type = type.BaseType) field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return field.GetValue(owner);
         }
 
         public static object call(object owner, string name, params object[] arguments)
