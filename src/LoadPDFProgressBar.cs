@@ -137,6 +137,8 @@ namespace taldario.PDFArchitect
 
             // Modal: this call blocks until bgwLoad_RunWorkerCompleted closes the form.
             form.ShowDialog();
+            form.Dispose();
+            timer1.Dispose();
         }
 
         /// <summary>
@@ -245,6 +247,7 @@ namespace taldario.PDFArchitect
                             {
                                 errorCode = -3; // pdf is corrupt
                             }
+                            else errorCode = -1; // any other library error
                           // errorCode = 0 means no errors while loading
                         }
                         // A successful load is not enough on its own: the typed password must
@@ -275,7 +278,10 @@ namespace taldario.PDFArchitect
                     if (errorCode == 0)
                     {
                         // deactivate security
-                        this.security = parameters.PdfDocument.Security;
+                        this.security = new PDFSecurity();
+                        this.security.Enabled = parameters.PdfDocument.Security.Enabled;
+                        this.security.UserPassword = parameters.PdfDocument.Security.UserPassword;
+                        this.security.OwnerPassword = parameters.PdfDocument.Security.OwnerPassword;
                         // Security is turned off before saving, so the temporary copy opens
                         // without a password. The original settings are kept in this.security
                         // first.
@@ -286,6 +292,7 @@ namespace taldario.PDFArchitect
                         parameters.PdfDocument.Save(parameters.FileNameDecrypted);
                         // close file; doc will be loaded again afterwards
                         parameters.PdfDocument.Close();
+                        parameters.PdfDocument.Dispose();
                         // load temp file >> use this temp file; where there are no passwords/ no security >> all functions are possible
                         document.Load(parameters.FileNameDecrypted);
                         this.fileNameDecrypted = parameters.FileNameDecrypted;
@@ -319,6 +326,7 @@ namespace taldario.PDFArchitect
                     {
                         errorCode = -3;
                     }
+                    else errorCode = -1;
                 }
             }
 
@@ -359,6 +367,8 @@ namespace taldario.PDFArchitect
             stopwatch.Stop();
             // Save duration
             duration = stopwatch.Elapsed;
+            // An exception the worker did not catch is a failed load.
+            if (e.Error != null) errorCode = -1;
             // Close BackgroundWorker
             bgwLoad.Dispose();
             // Close form

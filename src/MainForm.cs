@@ -113,7 +113,7 @@ namespace taldario.PDFArchitect
                 tabControl.oldKey++;
                 documents[i] = new PDFDocumentTabPage(fileNames[i], tabControl.oldKey, translator);
                 int error = documents[i].loadDocument();
-                if (error == -2 || error == -3)
+                if (error == -1 || error == -2 || error == -3)
                 {
                     MessageBox.Show(translator.getFormattedTranslation("Messages", "MsgDocumentCorrupt", Path.GetFileName(fileNames[i])), System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

@@ -194,38 +194,37 @@ namespace taldario.PDFArchitect
             {
                 document.DeletePages((pageList.Count + 1).ToString() + "-" + document.GetPageCount().ToString());
             }
-            // The unencrypted copy must be saved first, because saving it turns security off.
-            // Security is restored before the real file is saved.
-            if (encrypted)
-            {
-                saveDecryptedDocument(document);
-                setSecurity(ref document, userPassword, ownerPassword);
-            }
+            if (encrypted) setSecurity(ref document, userPassword, ownerPassword);
             try
             {
                 document.SaveWithSameName(fileName);
             }
             catch (PDFException)
             {
-                // A failed save returns -2, and saveAs returns -1.
+                // The document now holds every page at its place in the list, so the next save
+                // takes them all from it. A failed save returns -2, and saveAs returns -1.
+                for (int i = 0; i < pageList.Count; i++) pageList[i].fileName = currentFileName;
                 return -2;
             }
 
-            // Closes the document, deletes the previous copy and makes the new copy current.
-            if (encrypted) deleteOldDecryptedDocument(document);
+            // Writes the unencrypted copy only after the protected file is saved, then closes the
+            // document, deletes the previous copy and makes the new copy current.
+            if (encrypted)
+            {
+                saveDecryptedDocument(document);
+                deleteOldDecryptedDocument(document);
+            }
             reloadDocumentAfterSave(fileName, ref pageList);
             return 0;     
         }
 
         /// <summary>
-        /// Closes the current document and builds a fresh one from each page's file and page
-        /// number. Pages come out numbered 1..n in list order. PageBuffer.write uses this on an
+        /// Builds a fresh document from each page's file and page number and, once it is saved,
+        /// closes the current one. Pages come out numbered 1..n in list order. PageBuffer.write uses this on an
         /// unencrypted PDF.
         /// </summary>
         public int saveAs(List<PDFPage> pageList, string destinationFilename)
         {
-            document.Close();
-            document.Dispose();
             PDFDocument tmpDocument = new PDFDocument();
             if (encrypted) setSecurity(ref tmpDocument, userPassword, ownerPassword);
             updateDocumentMetaData(tmpDocument);
@@ -233,8 +232,6 @@ namespace taldario.PDFArchitect
             {
                 tmpDocument.InsertPagesFrom(pageList[i].fileName, pageList[i].refDocPageNumber.ToString(), i);
                 tmpDocument.GetPage(i + 1).RotationAngle = pageList[i].getRotationAngle();
-                pageList[i].refDocPageNumber = i + 1;
-                
             }
 
             try
@@ -243,8 +240,13 @@ namespace taldario.PDFArchitect
             }
             catch (PDFException)
             {
+                tmpDocument.Close();
+                tmpDocument.Dispose();
                 return -1;
             }
+            // The current document stays usable until the new file is saved.
+            document.Close();
+            document.Dispose();
 
             if (encrypted)
             {
@@ -302,6 +304,7 @@ namespace taldario.PDFArchitect
             for (int i = 0; i < pageList.Count; i++)
             {
                 pageList[i].setRefDocument(ref tmpDocument);
+                pageList[i].refDocPageNumber = i + 1;
                 if (encrypted) pageList[i].fileName = this.fileNameDecrypted;
                 else pageList[i].fileName = fName;
             }

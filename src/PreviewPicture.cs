@@ -242,6 +242,7 @@ namespace taldario.PDFArchitect
                     ImageAttributes imageAtt = new ImageAttributes();
                     imageAtt.SetColorMatrix(colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);  
                     gfx.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, pageImageBox.Image.Width, pageImageBox.Image.Height, GraphicsUnit.Pixel, imageAtt);
+                    imageAtt.Dispose();
                 }              
             }
             pageImageBox.Image = immary;
@@ -607,6 +608,7 @@ namespace taldario.PDFArchitect
                         pdfPage.PageImage.Save(saveFileDialog.FileName, ImageFormat.Tiff);
                     }
                 }
+                saveFileDialog.Dispose();
             }
             catch (Exception err)
             { MessageBox.Show(err.Message); }

@@ -33,7 +33,7 @@ namespace PDFArchitect.Tests
         public void saveAsWritesASecondFileAndRenamesTheTab()
         {
             string folder = TestFiles.folder();
-            string a = TestFiles.makePdf(folder, "a.pdf", 2);
+            string a = TestFiles.makePdf(folder, "a.pdf", 3);
             MainForm mainForm = TestFiles.startMainForm(folder);
             mainForm.openFiles(new string[] { a });
             PDFDocumentTabPage document = mainForm.tabControl.pdfDocumentList[0];
@@ -43,13 +43,50 @@ namespace PDFArchitect.Tests
             string copy = Path.Combine(folder, "copy.pdf");
             Assert.Equal(0, mainForm.saveDocument(document, copy));
             Assert.Equal("copy.pdf", document.Text);
-            Assert.Equal("2", TestFiles.pageOrder(copy));
-            Assert.Equal("12", TestFiles.pageOrder(a));
+            Assert.Equal("23", TestFiles.pageOrder(copy));
+            Assert.Equal("123", TestFiles.pageOrder(a));
+            TestFiles.mark(document, 1);
+            mainForm.deleteMarkedPages();
             using (DialogAnswerer answerer = new DialogAnswerer(new string[0], new DialogResult[0]))
             {
                 Assert.Equal(-1, mainForm.saveDocument(document, Path.Combine(folder, "missing", "x.pdf")));
                 Assert.Equal("The document could not be saved.\n", answerer.messages);
             }
+            // The failed Save As leaves the pages as they were.
+            Assert.Equal(0, mainForm.saveDocument(document, null));
+            Assert.Equal("3", TestFiles.pageOrder(copy));
+            mainForm.Close();
+        }
+
+        [Fact]
+        public void aFailedSaveLeavesThePagesForTheNextSave()
+        {
+            string folder = TestFiles.folder();
+            string file = TestFiles.makePdf(folder, "secret.pdf", 3, "u", "o");
+            string b = TestFiles.makePdf(folder, "b.pdf", 5);
+            MainForm mainForm = TestFiles.startMainForm(folder);
+            using (DialogAnswerer answerer = new DialogAnswerer(new string[] { "o" }, new DialogResult[0]))
+            {
+                mainForm.openFiles(new string[] { file, b });
+            }
+            PDFDocumentTabPage document = mainForm.tabControl.pdfDocumentList[0];
+            TestFiles.mark(mainForm.tabControl.pdfDocumentList[1], 5);
+            mainForm.putMarkedPagesIntoBuffer(false);
+            mainForm.tabControl.SelectedTab = document;
+            TestFiles.mark(document, 3);
+            mainForm.pastePagesIntoDocument(2);
+            TestFiles.mark(document, 1);
+            mainForm.deleteMarkedPages();
+
+            File.Delete(file);
+            Directory.CreateDirectory(file);
+            using (DialogAnswerer answerer = new DialogAnswerer(new string[0], new DialogResult[0]))
+            {
+                Assert.Equal(-2, mainForm.saveDocument(document, null));
+            }
+            Directory.Delete(file);
+            Assert.Equal(0, mainForm.saveDocument(document, null));
+            Assert.Equal("235", TestFiles.pageOrder(file, "o"));
             mainForm.Close();
         }
 
