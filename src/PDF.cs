@@ -220,8 +220,8 @@ namespace taldario.PDFArchitect
 
         /// <summary>
         /// Builds a fresh document from each page's file and page number and, once it is saved,
-        /// closes the current one. Pages come out numbered 1..n in list order. PageBuffer.write uses this on an
-        /// unencrypted PDF.
+        /// closes the current one. Pages come out numbered 1..n in list order. PageBuffer.write
+        /// uses this on an unencrypted PDF.
         /// </summary>
         public int saveAs(List<PDFPage> pageList, string destinationFilename)
         {
