@@ -112,6 +112,8 @@ namespace PDFArchitect.Tests
         [Fact]
         public void exportWritesThePageAsAPictureOfTheChosenType()
         {
+            // Mono's file dialog opens in the folder it last used and complains when that folder is gone.
+            File.Delete(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             string folder = TestFiles.folder();
             MainForm mainForm = TestFiles.startMainForm(folder);
             mainForm.openFiles(new string[] { TestFiles.makePdf(folder, "a.pdf", 2) });
