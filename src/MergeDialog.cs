@@ -15,9 +15,9 @@ namespace taldario.PDFArchitect
         {
             InitializeComponent();
             this.documentList = documentList;
-            foreach (PDFDocumentTabPage pdfRenderPageList in documentList)
+            foreach (PDFDocumentTabPage document in documentList)
             {
-                clbDocuments.Items.Add(pdfRenderPageList);
+                clbDocuments.Items.Add(document);
             }
         } 
 
@@ -57,7 +57,7 @@ namespace taldario.PDFArchitect
             
             int newPositionIndex = clbDocuments.SelectedIndex + direction;
             
-            PDFDocumentTabPage pdfRenderPageListTmp = (PDFDocumentTabPage)clbDocuments.SelectedItem;
+            PDFDocumentTabPage documentTmp = (PDFDocumentTabPage)clbDocuments.SelectedItem;
             bool checkedStatusTmp = clbDocuments.GetItemChecked(clbDocuments.SelectedIndex);
 
             // Replacing an entry in Items does not move its check state, so the state is copied
@@ -65,7 +65,7 @@ namespace taldario.PDFArchitect
             clbDocuments.Items[clbDocuments.SelectedIndex] = clbDocuments.Items[newPositionIndex];
             clbDocuments.SetItemChecked(clbDocuments.SelectedIndex, clbDocuments.GetItemChecked(newPositionIndex));
 
-            clbDocuments.Items[newPositionIndex] = pdfRenderPageListTmp;
+            clbDocuments.Items[newPositionIndex] = documentTmp;
             clbDocuments.SetItemChecked(newPositionIndex, checkedStatusTmp);
 
             // Setting SelectedIndex raises SelectedIndexChanged, which updates the up and down
