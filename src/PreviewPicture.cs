@@ -218,14 +218,14 @@ namespace taldario.PDFArchitect
         public void setPageOpacity(float opacity)
         {
             // Needs pageImageBox.Image to be set, because its size is used for both bitmaps.
-            Bitmap immary = new Bitmap(pageImageBox.Image.Width, pageImageBox.Image.Height);
+            Bitmap fadedImage = new Bitmap(pageImageBox.Image.Width, pageImageBox.Image.Height);
             using (Bitmap bmp = new Bitmap(pageImageBox.Image.Width, pageImageBox.Image.Height))
             {
                 using (Graphics gfx = Graphics.FromImage(bmp))
                 {
                     gfx.DrawImage(pdfPage.PageImage, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, pageImageBox.Image.Width, pageImageBox.Image.Height, GraphicsUnit.Pixel);
                 }
-                using (Graphics gfx = Graphics.FromImage(immary))
+                using (Graphics gfx = Graphics.FromImage(fadedImage))
                 {
                     // create color matrix
                     float[][] matrixItems ={   
@@ -245,7 +245,7 @@ namespace taldario.PDFArchitect
                     imageAtt.Dispose();
                 }              
             }
-            pageImageBox.Image = immary;
+            pageImageBox.Image = fadedImage;
         } //setPageOpacity
 
         public void setPageImage()
@@ -323,10 +323,10 @@ namespace taldario.PDFArchitect
                 // finds no tile and swaps nothing.
                 if ((mousePosX > (this.Location.X + this.Width)) || (mousePosX < this.Location.X) || (mousePosY > (this.Location.Y + this.Height)) || (mousePosY < this.Location.Y))
                 {
-                    PreviewPicture deadPP = document.getPreviewPictureOnMousePosition(mousePosX, mousePosY, this);                    
-                    if (deadPP != null)
+                    PreviewPicture targetPP = document.getPreviewPictureOnMousePosition(mousePosX, mousePosY, this);                    
+                    if (targetPP != null)
                     {
-                        document.swapPreviewPictureImageData(this, deadPP, true);
+                        document.swapPreviewPictureImageData(this, targetPP, true);
                     }                    
                 }
                 // The box has to return into this tile before it is re-fitted, because its size
