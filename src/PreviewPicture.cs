@@ -79,7 +79,7 @@ namespace taldario.PDFArchitect
             labelPageNumber.Width = pageImageBox.Width;
             // The label sits in the bottom 25 pixels, which the image box leaves free through its
             // bottom margin.
-            labelPageNumber.Top = this.Height - 25;
+            labelPageNumber.Top = this.Height - pageImageBox.Margin.Bottom;
             labelPageNumber.Left = pageImageBox.Left;
             labelPageNumber.TextAlign = ContentAlignment.MiddleCenter;
             labelPageNumber.Font = new Font(FontFamily.GenericSansSerif, 10.5f, FontStyle.Regular);
@@ -141,7 +141,7 @@ namespace taldario.PDFArchitect
             {
                 int imageWidth = pdfPage.PageImage.Width;
                 int imageHeight = pdfPage.PageImage.Height;
-                float imageRatio = (float)imageWidth / (float)imageHeight;
+                float imageRatio = (float)imageWidth / imageHeight;
                 // Wide pages fill the width minus both side margins and are centred vertically.
                 // All others, square ones included, fill the height minus the top and bottom
                 // margins and are centred horizontally. In the 180x180 tile with margins
@@ -149,7 +149,7 @@ namespace taldario.PDFArchitect
                 if (imageRatio > 1)
                 {
                     pageImageBox.Width = this.Width - 2 * pageImageBox.Margin.Left;
-                    pageImageBox.Height = (int)((float)pageImageBox.Width / imageRatio);
+                    pageImageBox.Height = (int)(pageImageBox.Width / imageRatio);
                     pageImageBox.Left = pageImageBox.Margin.Left;
                     pageImageBox.Top = (this.Height - pageImageBox.Height) / 2;
                 }
@@ -190,7 +190,7 @@ namespace taldario.PDFArchitect
             // Rows and columns count from 1. With 4 tiles per row, page 5 gives 5 / 4 = 1, so row
             // 2, and 5 % 4 = 1, so column 1. Page 8 gives row 3 and column 0, which the next step
             // turns into row 2, column 4.
-            int horizontCount = ((int)(Math.Truncate((double)((double)pageNumber / (double)maxPages)))) + 1;
+            int horizontCount = pageNumber / maxPages + 1;
             int vertikalCount = pageNumber % maxPages;
             if (vertikalCount == 0)
             {
@@ -208,11 +208,9 @@ namespace taldario.PDFArchitect
 
         private int getMaxPagesPerLine(ref Panel contrPanel, int border, int dist)
         {
-            // The division is done on integers before the cast, so it already truncates. n tiles
-            // need n * (Width + dist) - dist pixels, which is why dist is added once: a 600 panel
-            // with 180 tiles gives (600 - 10 + 5) / 185 = 3.
-            double number = ( (contrPanel.Width - 2 * border + dist) / (this.Width + dist) );
-            return (int)Math.Truncate(number);
+            // The integer division truncates. n tiles need n * (Width + dist) - dist pixels, which
+            // is why dist is added once: a 600 panel with 180 tiles gives (600 - 10 + 5) / 185 = 3.
+            return (contrPanel.Width - 2 * border + dist) / (this.Width + dist);
         }
 
         public void setPageOpacity(float opacity)
@@ -317,8 +315,8 @@ namespace taldario.PDFArchitect
                 Control control = (Control)sender;
                 // The box now belongs to the panel, so its location plus the mouse offset is a
                 // panel point that can be compared with this tile's Location.
-                int mousePosX = (int)control.Location.X + e.X;
-                int mousePosY = (int)control.Location.Y + e.Y;
+                int mousePosX = control.Location.X + e.X;
+                int mousePosY = control.Location.Y + e.Y;
                 // Only a drop outside this tile's own rectangle counts. A drop on empty space
                 // finds no tile and swaps nothing.
                 if ((mousePosX > (this.Location.X + this.Width)) || (mousePosX < this.Location.X) || (mousePosY > (this.Location.Y + this.Height)) || (mousePosY < this.Location.Y))
